@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+
+public class sampleads : MonoBehaviour {
+	public pause gamePaused1;
+
+	void Start () {
+		UnityEngine.Advertisements.Advertisement.Initialize ("UNITY_ADS_GAME_ID");
+
+	}
+	void Update () {
+		// Runs every frame while cdt is odd, e.g. 1 or 3. An even value, including the initial 0,
+		// shows no ad.
+		if (gamePaused1.cdt % 2 != 0) {
+			ShowUnityAds();
+			gamePaused1.isPaused = true;
+		}
+
+	}
+	private void ShowUnityAds() {
+		StartCoroutine (SowAdWhenReady());
+	}
+
+	private IEnumerator SowAdWhenReady(){
+		// Checks once per frame until the default placement is ready, then shows it once.
+		while (!UnityEngine.Advertisements.Advertisement.IsReady(null)) {
+			yield return null;
+		}
+		UnityEngine.Advertisements.Advertisement.Show ();
+	}
+		
+}
