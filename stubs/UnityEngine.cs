@@ -96,8 +96,9 @@ namespace UnityEngine {
 		public static void SetInt(string key, int value) { ints[key] = value; }
 
 		public static void Save() {
-			File.WriteAllLines(path, ints.Select(pair => pair.Key + "=" + pair.Value));
-			Console.WriteLine("Saved " + string.Join(", ", ints.Select(pair => pair.Key + "=" + pair.Value)));
+			var lines = ints.Select(pair => pair.Key + "=" + pair.Value).ToArray();
+			File.WriteAllLines(path, lines);
+			Console.WriteLine("Saved " + string.Join(", ", lines));
 		}
 	}
 
