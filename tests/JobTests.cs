@@ -85,7 +85,8 @@ public class JobTests {
 		Assert.False(ads.gamePaused1.isPaused);
 		ads.gamePaused1.cdt = 1;
 		ads.gameObject.SendMessage("Update");
-		Assert.Contains("Ad shown", output.ToString());
+		ads.gameObject.SendMessage("Update");
+		Assert.Equal(2, output.ToString().Split("Ad shown").Length); // One ad, not one a frame.
 		Assert.True(ads.gamePaused1.isPaused);
 	}
 
