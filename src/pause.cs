@@ -103,7 +103,7 @@ public class pause : MonoBehaviour
 			UnityEngine.Advertisements.Advertisement.Show();
 	}
 
-	private IEnumerator SowAdWhenReady(){
+	private IEnumerator ShowAdWhenReady(){
 		while (!UnityEngine.Advertisements.Advertisement.IsReady(null)) {
 			yield return null;
 		}

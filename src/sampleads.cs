@@ -20,10 +20,10 @@ public class sampleads : MonoBehaviour {
 
 	}
 	private void ShowUnityAds() {
-		StartCoroutine (SowAdWhenReady());
+		StartCoroutine (ShowAdWhenReady());
 	}
 
-	private IEnumerator SowAdWhenReady(){
+	private IEnumerator ShowAdWhenReady(){
 		// Checks once per frame until the default placement is ready, then shows it once.
 		while (!UnityEngine.Advertisements.Advertisement.IsReady(null)) {
 			yield return null;
